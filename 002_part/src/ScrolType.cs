@@ -1,0 +1,9 @@
+[System.Serializable]
+public enum ScrolType {
+	/// <summary>
+	/// none hides paging; only pages has buttons, slide draws nothing.
+	/// </summary>
+	none,
+	pages,
+	slide,
+}
