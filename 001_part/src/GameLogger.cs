@@ -1,15 +1,22 @@
 using UnityEngine;
 using System.Diagnostics;
+using Debug = UnityEngine.Debug;
 public class GameLogger : object {
 	public GameLogger() {
 	}
 	/// <summary>
-	/// The body is empty, so calls compile in only under these symbols and still print nothing.
+	/// Calls compile in only under these symbols.
 	/// </summary>
 	[Conditional("DEBUG_LEVEL_WARN")]
 	[Conditional("DEBUG_LEVEL_ERROR")]
 	[Conditional("DEBUG_LEVEL_LOG")]
 	public static void log(object format, params object[] paramList) {
+		if (format is string) {
+			Debug.Log(string.Format(format as string, paramList));
+		}
+		else {
+			Debug.Log(format);
+		}
 	}
 	[Conditional("DEBUG_LEVEL_ERROR")]
 	[Conditional("DEBUG_LEVEL_WARN")]
