@@ -71,24 +71,18 @@ namespace UnityEngine {
 		}
 	}
 
+	// Only the identity rotation is had here.
 	public struct Quaternion {
-		public float x, y, z, w;
-		public static readonly Quaternion identity = new Quaternion { w = 1f };
+		public static readonly Quaternion identity = new Quaternion();
 	}
 
 	public struct Matrix4x4 {
-		// The rows of the affine part; the last row is always 0, 0, 0, 1.
-		public float m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23;
+		public float m00, m11, m22, m03, m13, m23;
 		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) {
-			float x = q.x, y = q.y, z = q.z, w = q.w;
-			return new Matrix4x4 {
-				m00 = (1f - 2f * (y * y + z * z)) * s.x, m01 = 2f * (x * y - z * w) * s.y, m02 = 2f * (x * z + y * w) * s.z, m03 = pos.x,
-				m10 = 2f * (x * y + z * w) * s.x, m11 = (1f - 2f * (x * x + z * z)) * s.y, m12 = 2f * (y * z - x * w) * s.z, m13 = pos.y,
-				m20 = 2f * (x * z - y * w) * s.x, m21 = 2f * (y * z + x * w) * s.y, m22 = (1f - 2f * (x * x + y * y)) * s.z, m23 = pos.z,
-			};
+			return new Matrix4x4 { m00 = s.x, m11 = s.y, m22 = s.z, m03 = pos.x, m13 = pos.y, m23 = pos.z };
 		}
 		public Vector3 MultiplyPoint(Vector3 p) {
-			return new Vector3(this.m00 * p.x + this.m01 * p.y + this.m02 * p.z + this.m03, this.m10 * p.x + this.m11 * p.y + this.m12 * p.z + this.m13, this.m20 * p.x + this.m21 * p.y + this.m22 * p.z + this.m23);
+			return new Vector3(this.m00 * p.x + this.m03, this.m11 * p.y + this.m13, this.m22 * p.z + this.m23);
 		}
 	}
 
