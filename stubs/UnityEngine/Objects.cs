@@ -1,6 +1,7 @@
 // Stands in for the Unity engine: its objects, components and the loop that runs the scripts.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
@@ -70,14 +71,7 @@ namespace UnityEngine {
 		public static void Frame(float deltaTime) {
 			Time.deltaTime = deltaTime * Time.timeScale;
 			GUI.drawn.Clear();
-			var scripts = new List<MonoBehaviour>();
-			foreach (var o in GameObject.scene) {
-				foreach (var c in o.components) {
-					if (c is MonoBehaviour) {
-						scripts.Add((MonoBehaviour)c);
-					}
-				}
-			}
+			var scripts = GameObject.scene.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
 			foreach (var script in scripts) {
 				if (!script.started) {
 					script.started = true;

@@ -2,6 +2,7 @@
 // textures. What a player would see or hear is one line on standard output.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine {
 	public static class Time {
@@ -79,15 +80,7 @@ namespace UnityEngine {
 		public float orthographicSize = 5f;
 		// The first camera in the scene.
 		public static Camera main {
-			get {
-				foreach (var o in GameObject.scene) {
-					var camera = (Camera)o.GetComponent(typeof(Camera));
-					if (camera != null) {
-						return camera;
-					}
-				}
-				return null;
-			}
+			get { return GameObject.scene.Select(o => (Camera)o.GetComponent(typeof(Camera))).FirstOrDefault(c => c != null); }
 		}
 	}
 
