@@ -20,7 +20,8 @@ levels.totalLevels = 25;
 levels.rows_col = new Vector2(3f, 4f);
 levels.scroltype = ScrolType.pages;
 levels.titlepos = new Vector2(350f, 80f);
-levels.icondistance = new Vector2(-40f, 200f);
+levels.pos = new Vector2(40f, 50f);
+levels.icondistance = new Vector2(40f, 150f);
 levels.pages_buttons_pos = new Vector2(200f, 1000f);
 
 Engine.Frame(0.02f);

@@ -21,7 +21,7 @@ public abstract class SceneTest {
 }
 
 public class LevelSelectTests : SceneTest {
-	// A half-size screen; in design units levels stand at x 10, 120, 230, 340 and y 150, 300, 450,
+	// A half-size screen; in design units levels stand at x 10, 120, 230, 340 and y 150, 270, 390,
 	// 100 wide, and the next and previous page buttons at (550, 1000) and (150, 1000).
 	private void Open(ScrolType scroltype) {
 		Screen.width = 400;
@@ -36,7 +36,8 @@ public class LevelSelectTests : SceneTest {
 		gui.totalLevels = 25;
 		gui.rows_col = new Vector2(3f, 4f);
 		gui.scroltype = scroltype;
-		gui.icondistance = new Vector2(-10f, 150f);
+		gui.pos = new Vector2(10f, 30f);
+		gui.icondistance = new Vector2(10f, 120f);
 		gui.pages_buttons_pos = new Vector2(200f, 1000f);
 		Engine.Frame(0.02f);
 	}

@@ -87,7 +87,7 @@ public class level_gui : MonoBehaviour {
 					gui_skin.customStyles[0].normal.textColor = Color.gray;
 					gui_skin.customStyles[0].hover.textColor = Color.gray;
 				}
-				if (GUI.Button(new Rect(i * level_texture.width - icondistance.x - icondistance.x * i, icondistance.y * (j + 1), (float)level_texture.width, (float)level_texture.height), level_num.ToString(), gui_skin.customStyles[0])) {
+				if (GUI.Button(new Rect(pos.x + i * level_texture.width + icondistance.x * i, pos.y + icondistance.y * (j + 1), (float)level_texture.width, (float)level_texture.height), level_num.ToString(), gui_skin.customStyles[0])) {
 					if (level_num <= level_unlocked) {
 						((Sounds)GameObject.Find("Sounds").GetComponent(typeof(Sounds))).Others(0);
 						// Stored zero-based, one less than the shown number.
