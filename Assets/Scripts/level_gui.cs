@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class level_gui : MonoBehaviour {
@@ -115,7 +114,7 @@ public class level_gui : MonoBehaviour {
 		GUI.color = Color.white;
 	}
 	public virtual void AutoResize(int screenWidth, int screenHeight) {
-		Vector2 resizeRatio = new Vector2(Screen.width / UnityBuiltins.parseFloat(screenWidth), Screen.height / UnityBuiltins.parseFloat(screenHeight));
+		Vector2 resizeRatio = new Vector2(Screen.width / (float)screenWidth, Screen.height / (float)screenHeight);
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(resizeRatio.x, resizeRatio.y, 1f));
 	}
 	public virtual void Main() {

@@ -109,11 +109,3 @@ namespace UnityEngine {
 		}
 	}
 }
-
-namespace UnityScript.Lang {
-	public static class UnityBuiltins {
-		public static float parseFloat(int value) {
-			return value;
-		}
-	}
-}
