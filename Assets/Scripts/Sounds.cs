@@ -9,10 +9,10 @@ public class Sounds : MonoBehaviour {
 	}
 	public virtual void Start() {
 		// Creates the sources at runtime, so Others must not be called before Start.
-		audiosource1 = (AudioSource)((Component)this).gameObject.AddComponent(typeof(AudioSource));
+		audiosource1 = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
 		audiosource1.playOnAwake = false;
 		audiosource1.loop = false;
-		audiosource2 = (AudioSource)((Component)this).gameObject.AddComponent(typeof(AudioSource));
+		audiosource2 = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
 		audiosource2.playOnAwake = false;
 		audiosource2.loop = false;
 	}

@@ -32,31 +32,28 @@ public class level_gui : MonoBehaviour {
 		// Zero-based last page index: 25 levels at 12 per page gives 2.
 		totalpages = (int)((totalLevels - 1) / (rows_col.x * rows_col.y));
 		time_count = 0;
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 	}
 	private void LateUpdate() {
-		level_gui self = this;
-		self.Color_Transform();
+		Color_Transform();
 		if (Input.GetKeyDown(KeyCode.Escape)) Application.LoadLevel(0);
 	}
 	public virtual void OnGUI() {
-		level_gui self = this;
 		// Everything below is laid out in 800x1280 design units and stretched to the screen.
 		AutoResize((int)Swidth, (int)Sheight);
-		if ((Object)backGround != (Object)null) self.BackGround(backGround);
-		GUI.Label(new Rect(titlepos.x, titlepos.y, (float)100, (float)100), "MISSIONS", gui_skin.customStyles[1]);
-		self.Level_Buttons();
-		if (scroltype != ScrolType.none) self.Create_ScrolType();
+		if (backGround != null) BackGround(backGround);
+		GUI.Label(new Rect(titlepos.x, titlepos.y, 100, 100), "MISSIONS", gui_skin.customStyles[1]);
+		Level_Buttons();
+		if (scroltype != ScrolType.none) Create_ScrolType();
 	}
 	private void Create_ScrolType() {
-		ScrolType scrol = scroltype;
-		if (scrol == ScrolType.pages) {
-			Texture2D next_page = (Texture2D)gui_skin.customStyles[2].normal.background;
-			if (currentpage < totalpages && GUI.Button(new Rect(Swidth / 2 + pages_buttons_pos.x - next_page.width / 2, pages_buttons_pos.y, (float)next_page.width, (float)next_page.height), string.Empty, gui_skin.customStyles[2])) {
+		if (scroltype == ScrolType.pages) {
+			Texture2D next_page = gui_skin.customStyles[2].normal.background;
+			if (currentpage < totalpages && GUI.Button(new Rect(Swidth / 2 + pages_buttons_pos.x - next_page.width / 2, pages_buttons_pos.y, next_page.width, next_page.height), string.Empty, gui_skin.customStyles[2])) {
 				currentpage++;
 				((Sounds)GameObject.Find("Sounds").GetComponent(typeof(Sounds))).Others(0);
 			}
-			if (currentpage > 0 && GUI.Button(new Rect(Swidth / 2 - pages_buttons_pos.x - next_page.width / 2, pages_buttons_pos.y, (float)next_page.width, (float)next_page.height), string.Empty, gui_skin.customStyles[3])) {
+			if (currentpage > 0 && GUI.Button(new Rect(Swidth / 2 - pages_buttons_pos.x - next_page.width / 2, pages_buttons_pos.y, next_page.width, next_page.height), string.Empty, gui_skin.customStyles[3])) {
 				currentpage--;
 				((Sounds)GameObject.Find("Sounds").GetComponent(typeof(Sounds))).Others(0);
 			}
@@ -64,8 +61,8 @@ public class level_gui : MonoBehaviour {
 	}
 	private void Level_Buttons() {
 		// Number shown before the page's first button; the loop increments before use.
-		int level_num = (int)(0 + rows_col.x * rows_col.y * currentpage);
-		if ((Object)level_texture == (Object)null) level_texture = gui_skin.customStyles[0].normal.background;
+		int level_num = (int)(rows_col.x * rows_col.y * currentpage);
+		if (level_texture == null) level_texture = gui_skin.customStyles[0].normal.background;
 		for (int j = 0; j < rows_col.x; j++) {
 			for (int i = 0; i < rows_col.y; i++) {
 				level_num++;
@@ -80,13 +77,13 @@ public class level_gui : MonoBehaviour {
 					gui_skin.customStyles[0].normal.textColor = Color.green;
 					gui_skin.customStyles[0].hover.textColor = Color.white;
 				} else if (level_num == level_unlocked) {
-					gui_skin.customStyles[0].normal.textColor = (Color)color_current_level;
+					gui_skin.customStyles[0].normal.textColor = color_current_level;
 					gui_skin.customStyles[0].hover.textColor = Color.white;
 				} else {
 					gui_skin.customStyles[0].normal.textColor = Color.gray;
 					gui_skin.customStyles[0].hover.textColor = Color.gray;
 				}
-				if (GUI.Button(new Rect(pos.x + i * level_texture.width + icondistance.x * i, pos.y + icondistance.y * (j + 1), (float)level_texture.width, (float)level_texture.height), level_num.ToString(), gui_skin.customStyles[0])) {
+				if (GUI.Button(new Rect(pos.x + i * level_texture.width + icondistance.x * i, pos.y + icondistance.y * (j + 1), level_texture.width, level_texture.height), level_num.ToString(), gui_skin.customStyles[0])) {
 					if (level_num <= level_unlocked) {
 						((Sounds)GameObject.Find("Sounds").GetComponent(typeof(Sounds))).Others(0);
 						// Stored zero-based, one less than the shown number.
@@ -100,17 +97,17 @@ public class level_gui : MonoBehaviour {
 	private void Color_Transform() {
 		// Eases toward the target colour at a rate of three per second, giving the blink.
 		color_current_level = Vector4.Lerp(color_current_level, color_current_level2, Time.deltaTime * 3);
-		time_count = (float)(time_count + Time.deltaTime);
+		time_count = time_count + Time.deltaTime;
 		// Swaps target between green and black every half second.
-		if (!(time_count <= 0.5f)) {
+		if (time_count > 0.5f) {
 			time_count = 0;
-			if (color_current_level2 == (Vector4)Color.green) color_current_level2 = (Vector4)Color.black; else color_current_level2 = (Vector4)Color.green;
+			if (color_current_level2 == (Vector4)Color.green) color_current_level2 = Color.black; else color_current_level2 = Color.green;
 		}
 	}
 	private void BackGround(Texture bg) {
 		// Restores white afterwards so the tint does not leak into later controls.
 		GUI.color = Color.yellow;
-		GUI.DrawTexture(new Rect((float)0, (float)0, Swidth, Sheight), bg);
+		GUI.DrawTexture(new Rect(0, 0, Swidth, Sheight), bg);
 		GUI.color = Color.white;
 	}
 	public virtual void AutoResize(int screenWidth, int screenHeight) {
