@@ -1,8 +1,6 @@
 using UnityEngine;
 public class AudioManager : MonoBehaviour {
 	private AudioSource audiosource;
-	public AudioManager() {
-	}
 	/// <summary>
 	/// Plays the clip once through an AudioSource on this GameObject, added on the first call.
 	/// </summary>

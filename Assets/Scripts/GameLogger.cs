@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Diagnostics;
 using Debug = UnityEngine.Debug;
 public class GameLogger : object {
-	public GameLogger() {
-	}
 	/// <summary>
 	/// Calls compile in only under these symbols.
 	/// </summary>

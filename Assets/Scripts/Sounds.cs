@@ -5,8 +5,6 @@ public class Sounds : MonoBehaviour {
 	public AudioClip[] clips;
 	private AudioSource audiosource1;
 	private AudioSource audiosource2;
-	public Sounds() {
-	}
 	public virtual void Start() {
 		// Creates the sources at runtime, so Others must not be called before Start.
 		audiosource1 = (AudioSource)gameObject.AddComponent(typeof(AudioSource));

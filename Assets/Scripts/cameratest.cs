@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class cameratest : MonoBehaviour {
 	public float orthosize;
-	public cameratest() {
-	}
 	public virtual void Start() {
 		// Scales from an 800x1280 design to the screen's aspect: a size of 10 becomes 6.25, then
 		// 6.25 * 1920/1080 ≈ 11.1 on a 1080x1920 screen.

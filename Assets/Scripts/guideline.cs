@@ -3,8 +3,6 @@ using UnityEngine;
 /// The Start and Update bodies are empty.
 /// </summary>
 public class guideline : MonoBehaviour {
-	public guideline() {
-	}
 	private void Start() {
 	}
 	private void Update() {

@@ -1,7 +1,5 @@
 using UnityEngine;
 public class handler : MonoBehaviour {
-	public handler() {
-	}
 	/// <summary>
 	/// These are private and are reached only by name, as with SendMessage.
 	/// </summary>

@@ -20,8 +20,6 @@ public class level_gui : MonoBehaviour {
 	public ScrolType scroltype;
 	public Vector2 pages_buttons_pos;
 	public int totalLevels;
-	public level_gui() {
-	}
 	public virtual void Start() {
 		Swidth = 800;
 		Sheight = 1280;

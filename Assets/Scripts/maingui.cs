@@ -2,8 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class maingui : MonoBehaviour {
-	public maingui() {
-	}
 	public virtual void Main() {
 	}
 }

@@ -10,8 +10,6 @@ public class slidinganimation : MonoBehaviour {
 	private int animstate;
 	private float timecount;
 	private Vector3 nextposition;
-	public slidinganimation() {
-	}
 	private void Start() {
 		this.animstate = 0;
 		this.timecount = 0f;
